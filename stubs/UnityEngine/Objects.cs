@@ -123,7 +123,7 @@ namespace UnityEngine
 			{
 				var k = (Component)Activator.CreateInstance(c.GetType());
 				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-					if (!f.IsNotSerialized && !f.IsInitOnly) f.SetValue(k, f.GetValue(c));
+					if (!f.IsInitOnly) f.SetValue(k, f.GetValue(c));
 				copy.Attach(k);
 				map[c] = k;
 			}
