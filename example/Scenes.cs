@@ -14,11 +14,12 @@ public static class Scenes
 	static List<GameObject> toWake = new List<GameObject>();
 	static Transform prefabs;
 
+	/// <summary>The inactive holder of the scene's prefabs: they are never woken, their clones are.</summary>
+	public static Transform Prefabs { get { return prefabs ? prefabs : prefabs = Obj("Prefabs", 0, 0, null, false).transform; } }
+
 	/// <summary>Builds scene n, then activates its objects, which wakes their scripts.</summary>
 	public static void Build(int n)
 	{
-		toWake.Clear();
-		prefabs = Obj("Prefabs", 0, 0, null, false).transform;
 		GameObject camera = Obj("Main Camera", 0, 0, -10);
 		camera.tag = "MainCamera";
 		camera.AddComponent<Camera>();
@@ -30,7 +31,14 @@ public static class Scenes
 		if (n == 1) RoomMap(camera);
 		if (n == 2) DailyReward();
 		if (n == 3) Room();
-		foreach (GameObject g in toWake) g.SetActive(true);
+		Wake();
+	}
+
+	/// <summary>Activates the objects built since the last call, which wakes their scripts.</summary>
+	public static void Wake()
+	{
+		foreach (GameObject g in toWake.ToArray()) g.SetActive(true);
+		toWake.Clear();
 	}
 
 	/// <summary>A tap as a player gives it: the touch begins, then ends, a frame each.</summary>
@@ -96,7 +104,7 @@ public static class Scenes
 	/// <summary>A dialogue prefab: its root, with a cross that closes it.</summary>
 	public static GameObject Dialogue(string name)
 	{
-		GameObject dialogue = Obj(name, 0, 0, prefabs);
+		GameObject dialogue = Obj(name, 0, 0, Prefabs);
 		dialogue.AddComponent<Animator>();
 		Button("Cross", 3, 3, 1, dialogue.transform).AddComponent<DialogueCrossBtn>();
 		return dialogue;

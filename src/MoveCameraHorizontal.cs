@@ -9,10 +9,10 @@ public class MoveCameraHorizontal : MonoBehaviour
 	
 	void Update()
 	{
-		if(CameraAnimCall.EnableCameraScroll && Utility.isTouched())
+		if(Utility.isTouched())
 		{
 			float x = Utility.getPositionVector2().x;
-			if(Utility.getTouched_Phase2D(0) == TouchPhase.Moved)
+			if(CameraAnimCall.EnableCameraScroll && Utility.getTouched_Phase2D(0) == TouchPhase.Moved)
 			{
 				transform.position = new Vector3(transform.position.x + x - lastX, transform.position.y, transform.position.z);
 			}

@@ -66,6 +66,7 @@ public class ScreenOrrientation : MonoBehaviour
 			}
 			else
 			{
+				PlayerPrefs.SetInt("SavedDay", dd.DayOfYear);
 				PlayerPrefs.SetInt("Counter", 0);
 				PlayerPrefs.Save();
 			}

@@ -17,6 +17,7 @@ public abstract class Game
 		AppController.chartBoostMainMenu = AppController.PaidFoodChk = false;
 		AppController.PetNumber = 0;
 		SoundInit.AudioBegin = false;
+		new GameObject("GoogleAnalytics").AddComponent<GoogleAnalytics>();
 	}
 
 	protected static void Load(int level)
