@@ -166,7 +166,6 @@ public static class Scenes
 		{
 			var select = Button("Pet" + pet, pet * 3 - 5, 0, 2).AddComponent<TouchSelectPet>();
 			select.PetNo = pet;
-			select.is2500Pet = pet < 3;
 			select.MedicalLevelNo = 6;
 			select.WashroomLevelNo = 7;
 			select.LoadingWindow = window;
