@@ -1,6 +1,7 @@
 // The host's part of the start: the scenes in build order, each built when LoadLevel asks for it from plain
 // GameObjects with the game's own scripts and the fields that the scene would set. No scene files, no art.
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 public static class Scenes
@@ -34,10 +35,11 @@ public static class Scenes
 		Wake();
 	}
 
-	/// <summary>Activates the objects built since the last call, which wakes their scripts.</summary>
+	/// <summary>Activates the objects built since the last call, children first, then the roots, which wakes their
+	/// scripts: so each prefab is whole before a script clones it.</summary>
 	public static void Wake()
 	{
-		foreach (GameObject g in toWake.ToArray()) g.SetActive(true);
+		foreach (GameObject g in toWake.OrderBy(g => g.transform.parent is null).ToArray()) g.SetActive(true);
 		toWake.Clear();
 	}
 
