@@ -31,7 +31,7 @@ public static class Scenes
 		if (n == 0) StartScreen();
 		if (n == 1) RoomMap(camera);
 		if (n == 2) DailyReward();
-		if (n == 3) Room();
+		if (n >= 3 && n <= 5) Room(n);
 		Wake();
 	}
 
@@ -140,7 +140,7 @@ public static class Scenes
 		}
 	}
 
-	static void Room()
+	static void Room(int n)
 	{
 		Obj("RoomNo", 0, 0).AddComponent<SaveRoomNoForBathrooomBG>();
 		var dialogues = Obj("DialogueBox", 0, 0).AddComponent<DialogueBoxInstantiate>();
@@ -166,8 +166,8 @@ public static class Scenes
 		dialogues.DialogueBoxPrefabs[DialogueBoxInstantiate.NotEnoughFbFriends] = Dialogue("NotEnoughFbFriends");
 		for (int pet = 0; pet < 4; pet++)
 		{
-			var select = Button("Pet" + pet, pet * 3 - 5, 0, 2).AddComponent<TouchSelectPet>();
-			select.PetNo = pet;
+			var select = Button("Pet" + (pet + n * 7 - 21), pet * 3 - 5, 0, 2).AddComponent<TouchSelectPet>();
+			select.PetNo = pet + n * 7 - 21;
 			select.MedicalLevelNo = 6;
 			select.WashroomLevelNo = 7;
 			select.LoadingWindow = window;
