@@ -14,9 +14,7 @@ void Show(string step)
 	string[] keys = { "Tutorial", "SavedDay", "Counter", "PetCoins", "PetXp", "1PetRooms", "0PetUnlock", "3PetUnlock" };
 	Console.WriteLine("   prefs " + string.Join(", ", keys.Where(PlayerPrefs.HasKey).Select(k => k + "=" + PlayerPrefs.GetInt(k))));
 	if (Host.Labels.Count > 0) Console.WriteLine("   drawn " + string.Join(", ", Host.Labels));
-	Transform camera = Camera.main.transform;
-	var dialogues = Enumerable.Range(0, camera.childCount).Select(i => camera.GetChild(i).gameObject.name);
-	Console.WriteLine("   dialogues [" + string.Join(", ", dialogues) + "]");
+	Console.WriteLine("   dialogues [" + string.Join(", ", Scenes.Dialogues()) + "]");
 }
 
 Application.LoadLevel(0);

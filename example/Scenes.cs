@@ -21,7 +21,8 @@ public static class Scenes
 	/// <summary>Builds scene n, then activates its objects, which wakes their scripts.</summary>
 	public static void Build(int n)
 	{
-		GameObject camera = Obj("Main Camera", 0, 0, -10);
+		GameObject camera = Obj("Main Camera", 0, 0);
+		camera.transform.position = new Vector3(0, 0, -10);
 		camera.tag = "MainCamera";
 		camera.AddComponent<Camera>();
 		GameObject box = Obj("AchievementBox", 0, 0);
@@ -60,15 +61,10 @@ public static class Scenes
 	/// <summary>A new object, inactive until the scene is built; woken then unless active is false.</summary>
 	public static GameObject Obj(string name, float x, float y, Transform parent = null, bool active = true)
 	{
-		return Obj(name, x, y, 0, parent, active);
-	}
-
-	static GameObject Obj(string name, float x, float y, float z, Transform parent = null, bool active = true)
-	{
 		var g = new GameObject(name);
 		g.SetActive(false);
 		g.transform.parent = parent;
-		g.transform.position = new Vector3(x, y, z);
+		g.transform.position = new Vector3(x, y, 0);
 		if (active) toWake.Add(g);
 		return g;
 	}
@@ -103,6 +99,21 @@ public static class Scenes
 		Obj("ExpGui", 0, 0).AddComponent<ExpGui>();
 	}
 
+	/// <summary>The scene's DialogueBox, its prefab slots empty until the scene fills those it opens.</summary>
+	public static DialogueBoxInstantiate DialogueBox()
+	{
+		var dialogues = Obj("DialogueBox", 0, 0).AddComponent<DialogueBoxInstantiate>();
+		dialogues.DialogueBoxPrefabs = new GameObject[20];
+		return dialogues;
+	}
+
+	/// <summary>The names of the dialogues open: DialogueBoxInstantiate parents each to the main camera.</summary>
+	public static string[] Dialogues()
+	{
+		Transform camera = Camera.main.transform;
+		return Enumerable.Range(0, camera.childCount).Select(i => camera.GetChild(i).gameObject.name).ToArray();
+	}
+
 	/// <summary>A dialogue prefab: its root, with a cross that closes it.</summary>
 	public static GameObject Dialogue(string name)
 	{
@@ -117,8 +128,7 @@ public static class Scenes
 		camera.AddComponent<MoveCameraHorizontal>();
 		camera.AddComponent<CameraAnimCall>();
 		GameObject notEnoughCoins = Dialogue("NotEnoughCoins"), notEnoughXp = Dialogue("NotEnoughXp"), unlocked = Dialogue("RoomUnlocked");
-		var dialogues = Obj("DialogueBox", 0, 0).AddComponent<DialogueBoxInstantiate>();
-		dialogues.DialogueBoxPrefabs = new GameObject[20];
+		var dialogues = DialogueBox();
 		for (int room = 2; room <= 3; room++)
 		{
 			GameObject locked = Dialogue(room == 2 ? "RoomLockedTwo" : "RoomLockedThree");
@@ -143,8 +153,7 @@ public static class Scenes
 	static void Room(int n)
 	{
 		Obj("RoomNo", 0, 0).AddComponent<SaveRoomNoForBathrooomBG>();
-		var dialogues = Obj("DialogueBox", 0, 0).AddComponent<DialogueBoxInstantiate>();
-		dialogues.DialogueBoxPrefabs = new GameObject[20];
+		var dialogues = DialogueBox();
 		GameObject window = Button("LoadingWindow", 0, 0, 1, null, false);
 		window.AddComponent<LoadingScreenLevelToLoad>();
 		for (int locked = 0; locked < 2; locked++)

@@ -21,27 +21,27 @@ public class PetLog
 	// A negative amount pays.
 	public static void LogPetCoins(string key, int amount)
 	{
-		PlayerPrefs.SetInt(key, PlayerPrefs.GetInt(key) + amount);
+		Add(key, amount);
 		PlayerPrefs.Save();
 	}
 	
 	public static void LogPetXp(string key, int amount)
 	{
-		PlayerPrefs.SetInt(key, PlayerPrefs.GetInt(key) + amount);
+		Add(key, amount);
 		Logged();
 	}
 	
 	// Counted once in all and once for the pet.
 	public static void LogPetEvent(int petNo, string key)
 	{
-		PlayerPrefs.SetInt(key, PlayerPrefs.GetInt(key) + 1);
-		PlayerPrefs.SetInt(petNo + key, PlayerPrefs.GetInt(petNo + key) + 1);
+		Add(key, 1);
+		Add(petNo + key, 1);
 		Logged();
 	}
 	
 	public static void LogPetPlay(string key)
 	{
-		PlayerPrefs.SetInt(key, PlayerPrefs.GetInt(key) + 1);
+		Add(key, 1);
 		Logged();
 	}
 	
@@ -57,14 +57,14 @@ public class PetLog
 		if(PlayerPrefs.GetInt(petNo + key) != 1)
 		{
 			PlayerPrefs.SetInt(petNo + key, 1);
-			PlayerPrefs.SetInt("PetUnlockCount", PlayerPrefs.GetInt("PetUnlockCount") + 1);
+			Add("PetUnlockCount", 1);
 		}
 		Logged();
 	}
 	
 	public static void LogPetRoomObjectsEvent(int objectNo, string key)
 	{
-		PlayerPrefs.SetInt(objectNo + key, PlayerPrefs.GetInt(objectNo + key) + 1);
+		Add(objectNo + key, 1);
 		Logged();
 	}
 	
@@ -73,6 +73,11 @@ public class PetLog
 	{
 		PlayerPrefs.SetInt(petNo + "State", state);
 		PlayerPrefs.Save();
+	}
+	
+	static void Add(string key, int amount)
+	{
+		PlayerPrefs.SetInt(key, PlayerPrefs.GetInt(key) + amount);
 	}
 	
 	static void Logged()

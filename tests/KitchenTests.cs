@@ -21,8 +21,7 @@ public class KitchenTests : Game
 		petMouth.tag = "Mouth";
 		petMouth.AddComponent<FruitCountManage>().TargetCount = 2;
 		Scenes.Obj("Open", 0, 1, petMouth.transform, false);
-		var dialogues = Scenes.Obj("DialogueBox", 0, 0).AddComponent<DialogueBoxInstantiate>();
-		dialogues.DialogueBoxPrefabs = new GameObject[20];
+		var dialogues = Scenes.DialogueBox();
 		dialogues.DialogueBoxPrefabs[DialogueBoxInstantiate.NotEnoughCoins] = Scenes.Dialogue("NotEnoughCoins");
 		GameObject fruit = Scenes.Button("Fruit", 0, 0, 1, Scenes.Prefabs);
 		fruit.tag = "Fruit";
@@ -101,8 +100,7 @@ public class KitchenTests : Game
 		var loading = Kitchen();
 		Scenes.Tap(button, -4);
 		Assert.Equal(coinsLeft, PlayerPrefs.GetInt("PetCoins"));
-		Transform camera = Camera.main.transform;
-		Assert.Equal(dialogue, camera.childCount == 0 ? "" : camera.GetChild(0).gameObject.name);
+		Assert.Equal(dialogue, string.Concat(Scenes.Dialogues()));
 		Assert.Equal(dialogue == "", Find("Fruit") && !Find("Food"));
 		Assert.Equal(button < 0 ? 1 : 0, PlayerPrefs.GetInt("PetFeedFree"));
 		loading.gameObject.SendMessage("ActivateCoins");

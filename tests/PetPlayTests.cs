@@ -10,8 +10,7 @@ public class PetPlayTests : Game
 	static void PetPlay()
 	{
 		Load(10);
-		var dialogues = Scenes.Obj("DialogueBox", 0, 0).AddComponent<DialogueBoxInstantiate>();
-		dialogues.DialogueBoxPrefabs = new GameObject[20];
+		var dialogues = Scenes.DialogueBox();
 		foreach (string name in new[] { "PetUnlocked", "RoomLocked", "NotEnoughCoins", "NotEnoughFbFriends" })
 			dialogues.DialogueBoxPrefabs[(int)typeof(DialogueBoxInstantiate).GetField(name).GetValue(null)] = Scenes.Dialogue(name);
 		pets = Enumerable.Range(0, 21).Select(i => Scenes.Obj("Play" + i, 3, 0)).ToArray();
@@ -69,7 +68,7 @@ public class PetPlayTests : Game
 		Scenes.Tap(-3, -2);
 		Assert.Equal(200, PlayerPrefs.GetInt("PetCoins"));
 		Assert.True(Find("Open") && PlayerPrefs.GetInt("5PetUnlock") == 1);
-		Assert.Equal("PetUnlocked", Camera.main.transform.GetChild(0).gameObject.name);
+		Assert.Equal(new[] { "PetUnlocked" }, Scenes.Dialogues());
 		Scenes.Tap(6, -4);
 		Assert.Equal("Play4", pets.Single(p => p.transform.position.x == 0).name);
 	}
@@ -88,7 +87,7 @@ public class PetPlayTests : Game
 		if (roomOpen) PlayerPrefs.SetInt("1PetRooms", 1);
 		PetPlay();
 		Scenes.Tap(button, -2);
-		Assert.Equal(dialogue, Camera.main.transform.GetChild(0).gameObject.name);
+		Assert.Equal(new[] { dialogue }, Scenes.Dialogues());
 		bool paid = dialogue == "PetUnlocked";
 		Assert.Equal((paid ? 0 : points, paid, coins), (PlayerPrefs.GetInt("PetFBPoints"), PlayerPrefs.GetInt("5PetUnlock") == 1, PlayerPrefs.GetInt("PetCoins")));
 	}

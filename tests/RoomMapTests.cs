@@ -4,12 +4,6 @@ using Xunit;
 
 public class RoomMapTests : Game
 {
-	static string[] Dialogues()
-	{
-		Transform camera = Camera.main.transform;
-		return Enumerable.Range(0, camera.childCount).Select(i => camera.GetChild(i).gameObject.name).ToArray();
-	}
-
 	static void OpenMap()
 	{
 		Load(1);
@@ -23,12 +17,12 @@ public class RoomMapTests : Game
 		PlayerPrefs.SetInt("PetXp", 200);
 		OpenMap();
 		Scenes.Tap(0, 0);
-		Assert.Equal(new[] { "RoomLockedTwo" }, Dialogues());
+		Assert.Equal(new[] { "RoomLockedTwo" }, Scenes.Dialogues());
 		Scenes.Tap(-4, 0);
 		Assert.Equal(1, Application.loadedLevel);
 		Scenes.Tap(-1, -3);
 		Scenes.Run(0.6f);
-		Assert.Equal(new[] { "RoomUnlocked" }, Dialogues());
+		Assert.Equal(new[] { "RoomUnlocked" }, Scenes.Dialogues());
 		Assert.Equal((700, 1, 1), (PlayerPrefs.GetInt("PetCoins"), PlayerPrefs.GetInt("2PetRooms"), PlayerPrefs.GetInt("13PetUnlock")));
 		Assert.False(Find("Room2").transform.GetChild(0).gameObject.activeSelf);
 		Scenes.Tap(0, 0);
@@ -61,10 +55,10 @@ public class RoomMapTests : Game
 		PlayerPrefs.SetInt("PetXp", xp);
 		OpenMap();
 		Scenes.Tap(4, 0);
-		Assert.Equal(new[] { "RoomLockedThree" }, Dialogues());
+		Assert.Equal(new[] { "RoomLockedThree" }, Scenes.Dialogues());
 		Scenes.Tap(-1, -3);
 		Scenes.Run(0.6f);
-		Assert.Equal(new[] { dialogue }, Dialogues());
+		Assert.Equal(new[] { dialogue }, Scenes.Dialogues());
 		Assert.Equal(coinsLeft, PlayerPrefs.GetInt("PetCoins"));
 		Assert.Equal(dialogue == "RoomUnlocked", PlayerPrefs.GetInt("3PetRooms") == 1 && PlayerPrefs.GetInt("14PetUnlock") == 1);
 	}
@@ -82,7 +76,7 @@ public class RoomMapTests : Game
 		Host.SetTouch(TouchPhase.Moved, new Vector2(3, 0));
 		Host.Frame();
 		Assert.Equal(0, camera.position.x);
-		Assert.Empty(Dialogues());
+		Assert.Empty(Scenes.Dialogues());
 		camera.gameObject.SendMessage("ActivateCamerScroll");
 		Host.SetTouch(TouchPhase.Moved, new Vector2(4, 0));
 		Host.Frame();

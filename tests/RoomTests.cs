@@ -6,12 +6,6 @@ public class RoomTests : Game
 {
 	static LoadingScreenLevelToLoad Window() { return Find("LoadingWindow")?.GetComponent<LoadingScreenLevelToLoad>(); }
 
-	static string Dialogue()
-	{
-		Transform camera = Camera.main.transform;
-		return camera.childCount == 0 ? null : camera.GetChild(0).gameObject.name;
-	}
-
 	[Fact]
 	public void ASickPetTappedOpensTheLoadingWindowWhichLoadsItsMedicalLevel()
 	{
@@ -60,7 +54,7 @@ public class RoomTests : Game
 		Load(3);
 		Assert.Equal("Lock", Find("Pet3").transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().sprite.name);
 		Scenes.Tap(4, 0);
-		Assert.Equal("PetLocked2500", Dialogue());
+		Assert.Equal(new[] { "PetLocked2500" }, Scenes.Dialogues());
 		Assert.False(AppController.DialogueBgTouch);
 		Scenes.Tap(-5, 0);
 		Assert.Null(Window());
@@ -87,7 +81,7 @@ public class RoomTests : Game
 		Scenes.Tap(4, 0);
 		Scenes.Tap(button, -3);
 		Scenes.Run(0.6f);
-		Assert.Equal(dialogue, Dialogue());
+		Assert.Equal(new[] { dialogue }, Scenes.Dialogues());
 		Assert.Equal((coinsLeft, pointsLeft), (PlayerPrefs.GetInt("PetCoins"), PlayerPrefs.GetInt("PetFBPoints")));
 		bool unlocked = dialogue == "PetUnlocked";
 		Assert.Equal(unlocked, PlayerPrefs.GetInt("3PetUnlock") == 1);
