@@ -32,7 +32,7 @@ public static class Scenes
 		if (n == 0) StartScreen();
 		if (n == 1) RoomMap(camera);
 		if (n == 2) DailyReward();
-		if (n >= 3 && n <= 5) Room(n);
+		if (n >= 3 && n <= 5) Room(n, camera);
 		Wake();
 	}
 
@@ -150,8 +150,11 @@ public static class Scenes
 		}
 	}
 
-	static void Room(int n)
+	static void Room(int n, GameObject camera)
 	{
+		camera.AddComponent<MoveCameraHorizontal>();
+		if (n == 3) camera.AddComponent<RoomOneCameraAnimCallForTutorial>();
+		else camera.AddComponent<CameraAnimCall>();
 		Obj("RoomNo", 0, 0).AddComponent<SaveRoomNoForBathrooomBG>();
 		var dialogues = DialogueBox();
 		GameObject window = Button("LoadingWindow", 0, 0, 1, null, false);

@@ -5,6 +5,8 @@ public class BearMedical : MonoBehaviour {
 	private bool check = true;
 
 	void Start () {
+		// The count is static: each treatment starts it again.
+		AppController.BearMedicalHappyAnimation = 0;
 	
 	}
 

@@ -32,6 +32,9 @@ public class DogmedicalBandageDrag : MonoBehaviour {
 				detected = false;
 				if(collider2D.bounds.Intersects(Object.collider2D.bounds)) {
 					Object.GetComponent<Animator>().SetTrigger("Treatment1");
+					// The yellow bird's treatment ends at its second bandage.
+					YellowBirdTreatment bird = Object.GetComponent<YellowBirdTreatment>();
+					if(bird) bird.BandageCount++;
 					gameObject.SetActive(false);
 				}
 			}

@@ -5,6 +5,7 @@ public class OnTrigger : MonoBehaviour {
 	
 	int i;
 	void Start () {
+		AppController.Coins = PlayerPrefs.GetInt("Coins");
 		}
 	void OnTriggerEnter2D(Collider2D other)
 	{

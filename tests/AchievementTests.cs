@@ -58,6 +58,7 @@ public class AchievementTests : Game
 	public void VisibilityPlaysThePetAndSeedsAndTheFirstSoapPayCoinsShownOnScreen()
 	{
 		AppController.Coins = 0;
+		PlayerPrefs.SetInt("Coins", 100); // saved by an earlier launch
 		Load(9);
 		var visible = Scenes.Obj("Screen", 0, 0).AddComponent<RoomOnVisible>();
 		visible.Pet = Scenes.Obj("Dog", 0, 0);
@@ -65,14 +66,15 @@ public class AchievementTests : Game
 		GameObject mouth = Scenes.Obj("Mouth", 0, 0, Scenes.Button("Bird", 0, 0, 1).transform);
 		mouth.AddComponent<OnTrigger>();
 		Scenes.Wake();
+		Host.Frame();
 		visible.gameObject.SendMessage("OnBecameVisible");
 		Assert.True(visible.Pet.audio.isPlaying);
 		visible.gameObject.SendMessage("OnBecameInvisible");
 		Assert.False(visible.Pet.audio.isPlaying);
 		foreach (string thing in new[] { "Sead", "Soap", "Soap" }) mouth.SendMessage("OnTriggerEnter2D", Scenes.Button(thing, 9, 9, 1).collider2D);
 		Host.Frame();
-		Assert.Equal((25, 25), (AppController.Coins, PlayerPrefs.GetInt("Coins")));
-		Assert.Contains("Coins: 25", Host.Labels);
+		Assert.Equal((125, 125), (AppController.Coins, PlayerPrefs.GetInt("Coins")));
+		Assert.Contains("Coins: 125", Host.Labels);
 		Assert.Equal(new[] { "Eat", "Wash", "Wash" }, Triggers("Bird"));
 	}
 }

@@ -17,7 +17,7 @@ public abstract class Game
 		AppController.DialogueBgTouch = AppController.RoomTouchEnable = AppController.SoundChk = true;
 		AppController.chartBoostMainMenu = AppController.PaidFoodChk = false;
 		AppController.PetNumber = 0;
-		SoundInit.AudioBegin = false;
+		SoundInit.AudioBegin = RoomOneCameraAnimCallForTutorial.EnableCameraScroll = false;
 		new GameObject("GoogleAnalytics").AddComponent<GoogleAnalytics>();
 	}
 

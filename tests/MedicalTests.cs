@@ -95,9 +95,9 @@ public class MedicalTests : Game
 		onEar.Dropper = dropper;
 		var bandage = Scenes.Button("Bandage", 0, -4, 1).AddComponent<DogmedicalBandageDrag>();
 		bandage.layerToDetect = -1;
-		bandage.Object = ear;
+		bandage.Object = Scenes.Button("Dog", 0, 4, 1);
 		onEar.Bandage = bandage.gameObject;
-		Scenes.Button("Dog", 0, 4, 1).AddComponent<DogMedicalOver>();
+		bandage.Object.AddComponent<DogMedicalOver>();
 		GameObject capsules = Scenes.Obj("Capsules", 0, 0, Scenes.Obj("Medicine", 0, 0).transform, false);
 		Scenes.Wake();
 		Host.SetTouch(TouchPhase.Began, new Vector2(-4, 0));
@@ -113,9 +113,9 @@ public class MedicalTests : Game
 		Assert.Contains("TreatEar", Triggers(ear));
 		Assert.False(ear.collider2D.enabled);
 		Assert.Equal(("DeactivateDropper", "ActiveOnScreen"), (Triggers(dropper).Last(), Triggers(bandage.gameObject).Last()));
-		Hold(new Vector2(0, -4), new Vector2(4, 0), 0.1f);
-		Release(new Vector2(4, 0));
-		Assert.Contains("Treatment1", Triggers(ear));
+		Hold(new Vector2(0, -4), new Vector2(0, 4), 0.1f);
+		Release(new Vector2(0, 4));
+		Assert.Equal(new[] { "Treatment1" }, Triggers("Dog"));
 		Assert.False(bandage.gameObject.activeSelf);
 		Find("Dog").SendMessage("DogTreatmentDone");
 		Assert.True(capsules.activeSelf);
@@ -125,7 +125,7 @@ public class MedicalTests : Game
 	public void TheTapTreatmentsFinishAfterTheirStepsAndTheToolsToggleAndDrag()
 	{
 		Load(6);
-		AppController.BearMedicalHappyAnimation = 0;
+		AppController.BearMedicalHappyAnimation = 10; // left by a first treatment in this launch
 		GameObject pet = Scenes.Button("Bear", 0, 4, 1);
 		var bear = Scenes.Button("BearWound", -4, 0, 1).AddComponent<BearMedical>();
 		bear.pet = pet;
@@ -136,13 +136,22 @@ public class MedicalTests : Game
 		stitch.Bandage = Scenes.Button("BirdBandage", 9, 9, 1);
 		stitch.Needle = Scenes.Button("Needle", 9, 9, 1);
 		stitch.Stitches = Enumerable.Range(0, 7).Select(i => Scenes.Obj("Stitch" + i, 0, 0, null, false)).ToArray();
+		foreach (float y in new[] { -4f, 4f })
+		{
+			var drag = Scenes.Button("Bandage", 8, y, 1, stitch.Bandage.transform).AddComponent<DogmedicalBandageDrag>();
+			drag.Object = bird;
+			drag.layerToDetect = -1;
+		}
 		Scenes.Button("Lamp", 0, -4, 1).AddComponent<IntractiveFunctionalityMedical>();
 		Scenes.Button("Tool", 4, -4, 1).AddComponent<DragFunctionalityMedical>().layerToDetect = -1;
 		Scenes.Wake();
 		Scenes.Tap(-4, 0);
 		Assert.Equal(new[] { "Pop" }, Triggers(bear.gameObject));
-		for (int i = 0; i < 10; i++) bear.gameObject.SendMessage("PlayHappyAnimation");
+		for (int i = 0; i < 9; i++) bear.gameObject.SendMessage("PlayHappyAnimation");
 		Scenes.Run(0.5f);
+		Assert.Empty(Triggers(pet));
+		bear.gameObject.SendMessage("PlayHappyAnimation");
+		Host.Frame();
 		Assert.Equal(new[] { "TreatmentDone" }, Triggers(pet));
 		for (int i = 0; i < 7; i++) { Scenes.Tap(0, 0); Scenes.Tap(0, 0); Find("Spider").SendMessage("AllowClick"); }
 		Assert.Equal(Enumerable.Range(1, 6).Select(i => "Treatment" + i), Triggers("Spider"));
@@ -152,10 +161,14 @@ public class MedicalTests : Game
 		Assert.True(stitch.Stitches.All(s => s.activeSelf));
 		Assert.Equal(Enumerable.Range(0, 7).Select(i => "Needle" + i), Triggers(stitch.Needle));
 		Assert.Contains("In", Triggers(stitch.Bandage));
-		stitch.BandageCount = 2;
-		Scenes.Run(0.3f);
+		foreach (float y in new[] { -4f, 4f })
+		{
+			Hold(new Vector2(8, y), new Vector2(4, 0), 0.1f);
+			Release(new Vector2(4, 0));
+		}
+		Host.Frame();
 		Assert.True(stitch.Stitches.All(s => !s.activeSelf));
-		Assert.Equal(new[] { "Done" }, Triggers(bird));
+		Assert.Equal(new[] { "Treatment1", "Treatment1", "Done" }, Triggers(bird));
 		bird.SendMessage("TreatmentDone");
 		Assert.Equal(new[] { "AfterTreatment" }, Triggers("BirdRoot"));
 		for (int i = 0; i < 3; i++) Scenes.Tap(0, -4);

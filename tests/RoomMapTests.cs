@@ -64,27 +64,29 @@ public class RoomMapTests : Game
 	}
 
 	[Fact]
-	public void TheMapScrollsOnlyAfterTheCameraAnimationAndStopsWhenTheChickenAnimationEnds()
+	public void TheMapScrollsOnlyAfterTheCameraAnimationFollowingTheFingerAndStopsWhenTheChickenAnimationEnds()
 	{
 		Load(1);
 		Transform camera = Camera.main.transform;
 		Scenes.Button("Chicken", 9, 9, 1).AddComponent<AnimationCall>();
 		Scenes.Wake();
 		Scenes.Tap(0, 0);
-		Host.SetTouch(TouchPhase.Began, new Vector2(1, 0));
-		Host.Frame();
-		Host.SetTouch(TouchPhase.Moved, new Vector2(3, 0));
-		Host.Frame();
+		Hold(new Vector2(1, 5), new Vector2(3, 5), 0.1f);
 		Assert.Equal(0, camera.position.x);
 		Assert.Empty(Scenes.Dialogues());
 		camera.gameObject.SendMessage("ActivateCamerScroll");
-		Host.SetTouch(TouchPhase.Moved, new Vector2(4, 0));
+		Hold(new Vector2(0, 5), new Vector2(2, 5), 0.1f);
+		Host.SetTouch(TouchPhase.Moved, new Vector2(4, 5));
 		Host.Frame();
-		Assert.Equal(1, camera.position.x);
+		Assert.Equal(-4, camera.position.x);
+		Assert.Equal(0, Utility.getPositionVector2().x);
 		Find("Chicken").SendMessage("DeactivateCollidersAndScrollScripts");
-		Host.SetTouch(TouchPhase.Moved, new Vector2(6, 0));
+		Host.SetTouch(TouchPhase.Moved, new Vector2(6, 5));
 		Host.Frame();
-		Assert.Equal(1, camera.position.x);
+		Assert.Equal(-4, camera.position.x);
 		Assert.False(Find("Chicken").collider2D.enabled);
+		Release(new Vector2(6, 5));
+		Scenes.Tap(0, 0);
+		Assert.Equal(3, Application.loadedLevel);
 	}
 }

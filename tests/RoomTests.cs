@@ -20,6 +20,21 @@ public class RoomTests : Game
 		Assert.Equal("MedicalRoom", Application.loadedLevelName);
 	}
 
+	// The map's scroll event does not carry into room one, which scrolls after its own.
+	[Fact]
+	public void RoomOnesCameraScrollsAfterItsOwnEvent()
+	{
+		Load(1);
+		Camera.main.gameObject.SendMessage("ActivateCamerScroll");
+		Load(3);
+		Transform camera = Camera.main.transform;
+		Hold(new Vector2(0, 5), new Vector2(2, 5), 0.1f);
+		Assert.Equal(0, camera.position.x);
+		camera.gameObject.SendMessage("ActivateCamerScroll");
+		Hold(new Vector2(0, 5), new Vector2(2, 5), 0.1f);
+		Assert.Equal(-2, camera.position.x);
+	}
+
 	[Fact]
 	public void ACuredPetGoesToPlayThenAfterFiveSecondsToTheWashroom()
 	{

@@ -52,7 +52,8 @@ namespace UnityEngine
 		{
 			get { return GameObject.scene.Where(g => g.tag == "MainCamera" && g.activeInHierarchy).Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c); }
 		}
-		public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
+		/// <summary>Screen to world one to one, moved with the camera.</summary>
+		public Vector3 ScreenToWorldPoint(Vector3 position) { return position + new Vector3(transform.position.x, transform.position.y); }
 	}
 
 	public class Renderer : Component
@@ -82,8 +83,17 @@ namespace UnityEngine
 	public class BoxCollider2D : Collider2D
 	{
 		public Vector2 size = new Vector2(1, 1);
-		/// <summary>Axis-aligned around the transform's position, flat in z so that 2D overlaps ignore depth.</summary>
-		public override Bounds bounds { get { Vector3 p = transform.position; return new Bounds(new Vector3(p.x, p.y, 0), size); } }
+		/// <summary>Axis-aligned around the transform's position, flat in z so that 2D overlaps ignore depth; empty
+		/// when the collider is disabled or its object inactive.</summary>
+		public override Bounds bounds
+		{
+			get
+			{
+				if (!enabled || !gameObject.activeInHierarchy) return new Bounds(Vector3.zero, Vector3.zero);
+				Vector3 p = transform.position;
+				return new Bounds(new Vector3(p.x, p.y, 0), size);
+			}
+		}
 	}
 
 	public static class Physics2D
