@@ -22,7 +22,7 @@ public class GetDate : MonoBehaviour {
 			int diff = DateTime.Now.Day - PlayerPrefs.GetInt("SavedDate");
 			
 			Debug.Log("Days Difference " + diff);
-			// A gap over 4 days resets the streak; with Days holding five entries, diff stays
+			// A gap over 4 days resets the streak and its counter; with Days holding five entries, diff stays
 			// within 0 to 4, e.g. saved 10, today 13 gives diff 3 and lights Days[0..3].
 			if(diff > 4)
 			{
@@ -31,7 +31,7 @@ public class GetDate : MonoBehaviour {
 			}
 			PlayerPrefs.SetInt("DaysDifference",diff);
 			int DailyCounter = PlayerPrefs.GetInt("DailyCounter");
-			PlayerPrefs.SetInt("DailyCounter",DailyCounter + 1);
+			PlayerPrefs.SetInt("DailyCounter",diff == 0 ? 0 : DailyCounter + 1);
 			PlayerPrefs.Save();
 			for(int i = 0; i <= diff; i++)
 			{
@@ -52,7 +52,7 @@ public class GetDate : MonoBehaviour {
 			}
 			PlayerPrefs.SetInt("DaysDifference",diff);
 			int DailyCounter = PlayerPrefs.GetInt("DailyCounter");
-			PlayerPrefs.SetInt("DailyCounter",DailyCounter + 1);
+			PlayerPrefs.SetInt("DailyCounter",diff == 0 ? 0 : DailyCounter + 1);
 			PlayerPrefs.Save();
 			for(int i = 0; i <= diff ; i++)
 			{

@@ -14,6 +14,8 @@ public class MedEatingDone : MonoBehaviour {
 		if(MedCount == 3) {
 			ActivatePetOnAwake.PetInstantiate.GetComponent<Animator>().SetTrigger("EatingDone");
 			Invoke("YieldWait",2);
+			// Once, not each frame: one trigger and one call for the loading screen.
+			enabled = false;
 		}
 	}
 	

@@ -66,6 +66,7 @@ public class RoomSelection : MonoBehaviour
 		{
 		if(Utility.getTouched_Phase2D(0) == TouchPhase.Began)
 		{
+			isDrag = false;
 			if(this.collider2D == Physics2D.OverlapPoint(Utility.getPositionVector2()))
 			{
 				startingPos = Utility.getPositionVector2();
@@ -83,11 +84,11 @@ public class RoomSelection : MonoBehaviour
 		
 		
 			
-			// A tap counts only if it both began and ended on this collider; detected resets on
-			// any release.
+			// A tap counts only if it both began and ended on this collider and was not a drag; detected
+			// resets on any release.
 			if((Utility.getTouched_Phase2D(0) == TouchPhase.Ended) && (detected))
 			{
-				if(this.collider2D == Physics2D.OverlapPoint(Utility.getPositionVector2()))
+				if(!isDrag && this.collider2D == Physics2D.OverlapPoint(Utility.getPositionVector2()))
 				{
 					Utility.SoundPollInitCall();
 					

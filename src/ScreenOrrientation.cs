@@ -80,11 +80,12 @@ public class ScreenOrrientation : MonoBehaviour
 		}
 		else if(dd.DayOfYear < savedDay)
 		{
-			
+			// Back in time, unless the saved day was yesterday, the last day of the past year.
+			bool nextDay = dd.AddDays(-1).DayOfYear == savedDay;
 			PlayerPrefs.SetInt("SavedDay", dd.DayOfYear);
-			PlayerPrefs.SetInt("Counter", 0);
+			PlayerPrefs.SetInt("Counter", nextDay ? PlayerPrefs.GetInt("Counter") + 1 : 0);
 			PlayerPrefs.Save();
-			ShowDailyReward = false;
+			ShowDailyReward = nextDay;
 		}
 		else
 		{

@@ -30,7 +30,7 @@ public class RoomMapTests : Game
 	}
 
 	[Fact]
-	public void RoomOneIsAlwaysOpenAndATapMustEndOnTheRoom()
+	public void RoomOneIsAlwaysOpenAndATapMustEndOnTheRoomWithoutADrag()
 	{
 		OpenMap();
 		Assert.Equal(1, PlayerPrefs.GetInt("1PetRooms"));
@@ -38,6 +38,9 @@ public class RoomMapTests : Game
 		Host.Frame();
 		Host.SetTouch(TouchPhase.Ended, new Vector2(-4, 5));
 		Host.Frame();
+		Assert.Equal(1, Application.loadedLevel);
+		Hold(new Vector2(-4, 0), new Vector2(-4, 4), 0.1f);
+		Release(new Vector2(-4, 0));
 		Assert.Equal(1, Application.loadedLevel);
 		Scenes.Tap(-4, 0);
 		Assert.Equal(3, Application.loadedLevel);
