@@ -6,14 +6,9 @@ public class AchievemntUnlocking : MonoBehaviour
 	
 	public int achievementNo; 
 
-
-	public AchievemntUnlocking()
-	{
-	}
-
 	private void Awake()
 	{
-		Debug.Log(" achievementNo "+achievementNo +" : "+ PlayerPrefs.GetInt("Achievement"+achievementNo).ToString());
+		Debug.Log(" achievementNo "+achievementNo +" : "+ PlayerPrefs.GetInt("Achievement"+achievementNo));
 
 		// Missing keys read as 0, so only a stored 1 (key "Achievement3" for 3) unlocks.
 		if(PlayerPrefs.GetInt("Achievement"+achievementNo)==1){
