@@ -7,7 +7,7 @@ public class PetRoomUnlockWthCoin : MonoBehaviour {
 	public GameObject DialogeBox;
 	DialogueBoxInstantiate DialogeScript;
 	bool roomLocked = true;
-	TouchSelectPet PetPlayLocked;
+	TouchSelectPet LockedPet;
 	int petNo;
 
 	// Use this for initialization
@@ -16,8 +16,8 @@ public class PetRoomUnlockWthCoin : MonoBehaviour {
 		DialogeScript = DialogeBox.GetComponent<DialogueBoxInstantiate> ();
 		// The pet comes from the TouchSelectPet last stored in LockedPetSelected, so that must be
 		// set before this object wakes.
-		PetPlayLocked = AppController.LockedPetSelected.GetComponent<TouchSelectPet> ();
-		petNo = PetPlayLocked.PetNo;
+		LockedPet = AppController.LockedPetSelected.GetComponent<TouchSelectPet> ();
+		petNo = LockedPet.PetNo;
 	}
 	
 	// Update is called once per frame
@@ -56,7 +56,7 @@ public class PetRoomUnlockWthCoin : MonoBehaviour {
 			if (!roomLocked) {
 				PetLog.LogPetCoins ("PetCoins", -TargetPrice);
 				CoinGui.Decrease ();
-				PetPlayLocked.PetUnlocked ();
+				LockedPet.PetUnlocked ();
 				AppController.DialogueBgTouch = false;
 				DialogeScript.ActivateDialogueBox (DialogueBoxInstantiate.PetUnlocked);
 			} else {
